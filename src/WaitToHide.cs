@@ -3,7 +3,7 @@ using UnityEngine;
 public class WaitToHide : MonoBehaviour {
 
     void OnEnable() {
-
+        Invoke ("Hide", 2);
     }
 	
 	void Update () 

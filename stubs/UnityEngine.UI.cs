@@ -1,0 +1,6 @@
+// The Unity stand-in's UI text.
+namespace UnityEngine.UI {
+    public class Text : Object {
+        public string text;
+    }
+}
