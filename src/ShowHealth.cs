@@ -10,7 +10,7 @@ public class ShowHealth : MonoBehaviour {
 
     // Update is called once per frame
     void Update () {
-        healthText.text = PlayerPrefs.GetInt ("healthpack", 0).ToString ();
+        if (!IsInvoking ()) healthText.text = PlayerPrefs.GetInt ("healthpack", 0).ToString ();
     }
     /// <summary>
     /// Uses one pack only when health is below 100 and at least one pack remains.
@@ -30,6 +30,7 @@ public class ShowHealth : MonoBehaviour {
 
         } else {
             healthText.text = "Health Is Full";
+            Invoke ("Update", 2);
 
         }
 

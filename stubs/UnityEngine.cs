@@ -57,6 +57,7 @@ public class MonoBehaviour : Component {
     public static void print (object message) => Console.WriteLine (message);
     public void Invoke (string methodName, float time) => invokes.Add ((methodName, PlayerLoop.time + time));
     public void CancelInvoke () => invokes.Clear ();
+    public bool IsInvoking () => invokes.Count > 0;
 
     // Unity calls its messages by name, private or not.
     internal void Send (string method) =>
@@ -72,6 +73,7 @@ public class MonoBehaviour : Component {
 public static class Input {
     internal static string[] held = { }, previous = { };
     public static bool GetKey (KeyCode key) => held.Contains (key.ToString ());
+    public static bool GetKeyDown (KeyCode key) => GetButtonDown (key.ToString ());
     public static bool GetButton (string buttonName) => held.Contains (buttonName);
     public static bool GetButtonDown (string buttonName) => GetButton (buttonName) && !previous.Contains (buttonName);
 }

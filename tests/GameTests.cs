@@ -21,6 +21,7 @@ public class GameTests {
         Assert.Equal (0, GlobalConstant.firtFireTime);
         Play ("V", "P");
         Play ("Q");
+        Play ("Q");
         Assert.Equal (0.8f, GlobalConstant.firtFireTime);
         Assert.Equal (new[] { 2, 2, 1 }, Launches ());
         Assert.Equal (1, game.gun.weapon.selected);

@@ -84,9 +84,8 @@ namespace HWRWeaponSystem
 
             }
 
-            // Q is checked for every gun type, including missiles. GetKey repeats the switch each
-            // frame while held, unlike the touch path's GetButtonDown.
-            if (Input.GetKey(KeyCode.Q))
+            // Q is checked for every gun type, including missiles.
+            if (Input.GetKeyDown(KeyCode.Q))
             {
                 if (weapon)
                 {
