@@ -72,7 +72,7 @@ public class MonoBehaviour : Component {
 
 public static class Input {
     internal static string[] held = { }, previous = { };
-    public static bool GetKey (KeyCode key) => held.Contains (key.ToString ());
+    public static bool GetKey (KeyCode key) => GetButton (key.ToString ());
     public static bool GetKeyDown (KeyCode key) => GetButtonDown (key.ToString ());
     public static bool GetButton (string buttonName) => held.Contains (buttonName);
     public static bool GetButtonDown (string buttonName) => GetButton (buttonName) && !previous.Contains (buttonName);
